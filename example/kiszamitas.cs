@@ -1,0 +1,2 @@
+#:project ../src
+System.Console.WriteLine(Feleves.fuggveny.kiszamitas(args[0]));

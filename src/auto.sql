@@ -1,0 +1,1 @@
+CREATE TABLE auto (eladási_ár NUMBER, státusz VARCHAR2(50));
