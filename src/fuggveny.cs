@@ -12,7 +12,7 @@ namespace Feleves
         /// </summary>
         public static int kiszamitas(string feltetel)
         {
-            OracleConnection kapcsolat = new OracleConnection(); // csatlakozás létrehozása
+            using OracleConnection kapcsolat = new OracleConnection(); // csatlakozás létrehozása
             OracleDataAdapter adapter = new OracleDataAdapter(); // beolvasó objektum létrehozása
             DataSet eredmeny = new DataSet();
             if (OracleConnection.IsAvailable) // ha elérhető
@@ -24,11 +24,11 @@ namespace Feleves
                 throw new InvalidOperationException("context connectionnot available"); // kivételkezelés "context connection" vizsgálata
             }
             kapcsolat.Open();
-            OracleCommand parancs = kapcsolat.CreateCommand();
+            using OracleCommand parancs = kapcsolat.CreateCommand();
             parancs.CommandText = "SELECT eladási_ár FROM auto where státusz = :1";
             // The status is bound as a Varchar2 parameter rather than concatenated into the SQL
             // text.
-            parancs.Parameters.Add(":1", OracleDbType.Varchar2, 50, feltetel); // paraméter megadása a select-nek
+            parancs.Parameters.Add(":1", OracleDbType.Varchar2, 50, feltetel, ParameterDirection.Input); // paraméter megadása a select-nek
             adapter.SelectCommand = parancs; // az adapter megkapja a select parancsot
             adapter.Fill(eredmeny); // feltöltjük a select-el kapott adatokkal a dataset-et
             int osszeg = 0;
@@ -38,7 +38,7 @@ namespace Feleves
                 // int.MaxValue wraps around.
                 osszeg += Convert.ToInt32(sor[0]);
             }
-            // An exception before this point leaves the command undisposed and the connection
+            // Without using, an exception above would leave the command undisposed and the connection
             // open.
             parancs.Dispose();
             kapcsolat.Close();

@@ -1,5 +1,6 @@
 // Stand-in for Oracle's data provider: it hands the SQL to SQLite.
 using System;
+using System.Data;
 using System.Data.Common;
 using Microsoft.Data.Sqlite;
 
@@ -40,7 +41,7 @@ namespace Oracle.DataAccess.Client
 
     public static class OracleParameterek
     {
-        public static SqliteParameter Add(this SqliteParameterCollection parameterek, string nev, OracleDbType tipus, int meret, object ertek)
+        public static SqliteParameter Add(this SqliteParameterCollection parameterek, string nev, OracleDbType tipus, int meret, object ertek, ParameterDirection irany)
         {
             return parameterek.AddWithValue(nev, ertek);
         }
